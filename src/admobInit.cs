@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class admobInit : MonoBehaviour {
+	void Start () {
+		AdManager.Instance.LoadAds ();
+	}
+	
+	void Update () {
+	}
+}
