@@ -107,7 +107,8 @@ namespace UnityEngine {
 			PlayerPrefs.Forget();
 		}
 
-		internal static bool Clickable(GameObject go) {
+		/// <summary>Whether a click reaches the object: it is live and has an enabled collider.</summary>
+		public static bool Clickable(GameObject go) {
 			var c3 = go.GetComponent<Collider>();
 			var c2 = go.GetComponent<Collider2D>();
 			return !go.destroyed && (c3 != null && c3.enabled || c2 != null && c2.enabled);
