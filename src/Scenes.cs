@@ -79,8 +79,7 @@ public static class Scenes {
 		GameObject exception = Text("Exception");
 		exception.AddComponent<Renderer>();
 
-		GameObject generate = Clickable("BTN_GENERATE");
-		generate.AddComponent<AudioSource>();
+		GameObject generate = Sounding("BTN_GENERATE");
 		generate.AddComponent<Button>();
 		ResultSceneBtn resultSceneBtn = generate.AddComponent<ResultSceneBtn>();
 		resultSceneBtn.buttonClick = new AudioClip("button click");
@@ -135,8 +134,7 @@ public static class Scenes {
 		GameObject listBox = new GameObject("ListCharBox");
 		listBox.AddComponent<ListCharBox>().listBoxObject = new[] {box1, box3, box2};
 		foreach (string name in new[] {"ArrowLeft", "ArrowRight"}) {
-			GameObject arrowBtn = Clickable(name);
-			arrowBtn.AddComponent<AudioSource>();
+			GameObject arrowBtn = Sounding(name);
 			ArrowBtn arrow = arrowBtn.AddComponent<ArrowBtn>();
 			arrow.isLeftArrow = name == "ArrowLeft";
 			arrow.isRightArrow = name == "ArrowRight";
@@ -144,14 +142,12 @@ public static class Scenes {
 			arrow.ListCharBoxObject = listBox;
 		}
 
-		GameObject edit = Clickable("BTN_EDIT");
-		edit.AddComponent<AudioSource>();
+		GameObject edit = Sounding("BTN_EDIT");
 		LoadCharBtn load = edit.AddComponent<LoadCharBtn>();
 		load.ListCharBoxObject = listBox;
 		load.buttonClick = new AudioClip("button click");
 
-		GameObject save = Clickable("BTN_SAVE");
-		save.AddComponent<AudioSource>();
+		GameObject save = Sounding("BTN_SAVE");
 		SaveCharBtn saveChar = save.AddComponent<SaveCharBtn>();
 		saveChar.ListCharBoxObject = listBox;
 		saveChar.editBtn = edit;
@@ -188,8 +184,7 @@ public static class Scenes {
 			aksesList.aksesorisPack[i + 1] = new Sprite(aksesKinds[i / 3] + " " + (i % 3 + 1));
 		}
 		foreach (string name in new[] {"AksLeft", "AksRight"}) {
-			GameObject arrowBtn = Clickable(name);
-			arrowBtn.AddComponent<AudioSource>();
+			GameObject arrowBtn = Sounding(name);
 			AksEditArrowBtn arrow = arrowBtn.AddComponent<AksEditArrowBtn>();
 			arrow.isLeftArrow = name == "AksLeft";
 			arrow.isRightArrow = name == "AksRight";
@@ -203,8 +198,7 @@ public static class Scenes {
 		jerseyList.lebaranPack = Pack("jersey lebaran", 6);
 		jerseyList.agustusanPack = Pack("jersey agustusan", 9);
 		foreach (string name in new[] {"JerLeft", "JerRight"}) {
-			GameObject arrowBtn = Clickable(name);
-			arrowBtn.AddComponent<AudioSource>();
+			GameObject arrowBtn = Sounding(name);
 			JerEditArrowBtn arrow = arrowBtn.AddComponent<JerEditArrowBtn>();
 			arrow.isLeftArrow = name == "JerLeft";
 			arrow.isRightArrow = name == "JerRight";
@@ -212,8 +206,7 @@ public static class Scenes {
 			arrow.jerseyEditObject = jerseyList.gameObject;
 		}
 
-		GameObject save = Clickable("BTN_SAVE");
-		save.AddComponent<AudioSource>();
+		GameObject save = Sounding("BTN_SAVE");
 		EditSaveBtn editSave = save.AddComponent<EditSaveBtn>();
 		editSave.sceneName = "Save Scene";
 		editSave.buttonClick = new AudioClip("button click");
@@ -262,9 +255,8 @@ public static class Scenes {
 	}
 
 	static void Gender (string name, bool cowo) {
-		GameObject button = Clickable(name);
+		GameObject button = Sounding(name);
 		button.tag = name;
-		button.AddComponent<AudioSource>();
 		GenderBtn gender = button.AddComponent<GenderBtn>();
 		gender.cowoBtn = cowo;
 		gender.ceweBtn = !cowo;
@@ -324,6 +316,13 @@ public static class Scenes {
 	static GameObject Clickable (string name) {
 		GameObject button = Part(name);
 		button.AddComponent<BoxCollider2D>();
+		return button;
+	}
+
+	/// <summary>A button whose script plays its click sound.</summary>
+	static GameObject Sounding (string name) {
+		GameObject button = Clickable(name);
+		button.AddComponent<AudioSource>();
 		return button;
 	}
 

@@ -5,7 +5,7 @@ using UnityEngine;
 
 public class FlurryAgent {
 	public void onStartSession(string apiKey) {
-		Debug.Log("Flurry: session started");
+		Debug.Log("Flurry: session started for " + apiKey);
 	}
 
 	public void logEvent(string eventName) {
