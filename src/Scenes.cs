@@ -29,8 +29,7 @@ public static class Scenes {
 	}
 
 	static void Title () {
-		Background();
-		Transition().gameObject.AddComponent<FadingIn>();
+		BackgroundAndFadeIn();
 		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
 		TextMesh debugText = Text("DebugText").GetComponent<TextMesh>();
 		InputManager input = new GameObject("InputManager").AddComponent<InputManager>();
@@ -61,8 +60,7 @@ public static class Scenes {
 	}
 
 	static void InputForm () {
-		Background();
-		Transition().gameObject.AddComponent<FadingIn>();
+		BackgroundAndFadeIn();
 		Gender("CowoBtn", true);
 		Gender("CeweBtn", false);
 		GameObject umur = new GameObject("Umur");
@@ -93,8 +91,7 @@ public static class Scenes {
 	}
 
 	static void Result (string level) {
-		Background();
-		Transition().gameObject.AddComponent<FadingIn>();
+		BackgroundAndFadeIn();
 		GameObject result = new GameObject("Result");
 		result.AddComponent<AudioSource>();
 		ResultScript script = result.AddComponent<ResultScript>();
@@ -126,8 +123,7 @@ public static class Scenes {
 	}
 
 	static void Save () {
-		Background();
-		Transition().gameObject.AddComponent<FadingIn>();
+		BackgroundAndFadeIn();
 		GameObject box1 = Part("Box1");
 		GameObject box2 = Part("Box2");
 		GameObject box3 = Part("Box3");
@@ -168,8 +164,7 @@ public static class Scenes {
 	}
 
 	static void Edit () {
-		Background();
-		Transition().gameObject.AddComponent<FadingIn>();
+		BackgroundAndFadeIn();
 		EditCharRenderer editChar = new GameObject("EditChar").AddComponent<EditCharRenderer>();
 		editChar.wajah = new GameObject[12];
 		Face("co ").CopyTo(editChar.wajah, 0);
@@ -231,6 +226,12 @@ public static class Scenes {
 		backgroundRenderer.normalPack = Pack("background", 3);
 		backgroundRenderer.lebaranPack = Pack("background lebaran", 3);
 		backgroundRenderer.agustusanPack = Pack("background agustusan", 3);
+	}
+
+	/// <summary>What every level but the splash has: the background and a transition that fades in.</summary>
+	static void BackgroundAndFadeIn () {
+		Background();
+		Transition().gameObject.AddComponent<FadingIn>();
 	}
 
 	static TransitionEffect Transition () {

@@ -140,8 +140,6 @@ namespace UnityEngine {
 			pendingLevel = null;
 			foreach (var go in Objects.ToArray())
 				Remove(go);
-			routines.Clear();
-			toStart.Clear();
 			Application.loadedLevelName = name;
 			Levels[name]();
 			AwakePending();
