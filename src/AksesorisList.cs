@@ -39,7 +39,7 @@ public class AksesorisList : MonoBehaviour
 			aksesListNumber = aksesIndex;
 		}
 
-		switch(System.DateTime.Now.ToString("dd/MM"))
+		switch(System.DateTime.Now.ToString("dd/MM", System.Globalization.CultureInfo.InvariantCulture))
 		{
 		default:
 			aksesSlot = 16;

@@ -9,6 +9,9 @@ public class BackFromSaveScene : MonoBehaviour {
 
 	void Awake(){
 		button = GetComponent<Button>();
+	}
+
+	void OnEnable(){
 		button.OnButtonDown += OnButtonDown;
 		button.OnButtonUp += OnButtonUp;
 	}

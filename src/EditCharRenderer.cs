@@ -91,7 +91,7 @@ public class EditCharRenderer : MonoBehaviour
 	
 	void Start()
 	{
-		if(savedName!=null)
+		if(savedName!=null && savedName.Length > 3)
 		{
 			nama = savedName[1] + savedName[2] + savedName[3];
 			nama = nama.ToUpper();
@@ -162,7 +162,8 @@ public class EditCharRenderer : MonoBehaviour
 		
 		Debug.Log(total);
 		tengah = total;
-		tengah /= hurufArray.Length;
+		if(hurufArray.Length > 0)
+			tengah /= hurufArray.Length;
 		tengah *= 10;
 		gantengmeter = (int)tengah;
 		

@@ -46,6 +46,7 @@ public class EditSaveBtn : MonoBehaviour {
 		_FlurryAgent.onStartSession("YOUR_FLURRY_API_KEY");
 		_FlurryAgent.logEvent("User Edited");
 		_FlurryAgent.onEndSession();
+		_FlurryAgent = null;
 		
 
 		// Needs at least six fields; otherwise gender stays 0 and namaSave null. Example
@@ -113,7 +114,8 @@ public class EditSaveBtn : MonoBehaviour {
 	}
 
 	void OnApplicationQuit(){ 
-		_FlurryAgent.onEndSession();
+		if (_FlurryAgent != null)
+			_FlurryAgent.onEndSession();
 	} 
 	
 	void OnGUI(){

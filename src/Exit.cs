@@ -12,6 +12,9 @@ public class Exit : MonoBehaviour {
 
 	void Awake () {
 		button = GetComponent<Button>();
+	}
+
+	void OnEnable () {
 		button.OnButtonUp += OnButtonUp;
 	}
 

@@ -17,8 +17,8 @@ public class JerseyList : MonoBehaviour
 	private SpriteRenderer jerseyRenderer;
 	void Awake()
 	{
-		// Field 5 of this '$'-separated string holds the jersey index; fewer than six fields
-		// throws in Start.
+		// Field 5 of this '$'-separated string holds the jersey index; with fewer than six fields
+		// Start keeps the current one.
 		savedName = PlayerPrefs.GetString ("PlayerCharEditTemp").Split('$');
 		jerseyRenderer = jersey.GetComponent<SpriteRenderer>();
 		jerseySlot = PlayerPrefs.GetInt ("PlayerJerseyListSlot");
@@ -33,7 +33,7 @@ public class JerseyList : MonoBehaviour
 			jerseySlot = 5;
 		}
 
-		if(savedName != null)
+		if(savedName != null && savedName.Length > 5)
 		{	
 			nomorIndex = savedName[5];
 			// An unparseable field leaves the index at 0.
@@ -46,7 +46,7 @@ public class JerseyList : MonoBehaviour
 		
 		// Local date as "dd/MM": 26/07–05/08 allow 5, 17/08 allows 8, else 10. Indexes above that
 		// reset to 0, so packs need slot+1 sprites.
-		switch (System.DateTime.Now.ToString("dd/MM"))
+		switch (System.DateTime.Now.ToString("dd/MM", System.Globalization.CultureInfo.InvariantCulture))
 		{
 		case "26/07":
 		case "27/07":
@@ -94,7 +94,7 @@ public class JerseyList : MonoBehaviour
 			PlayerPrefs.SetInt("PlayerJerseyListSlot",jerseySlot);
 		}
 		// Rechecked every frame, so the pack changes at midnight while running.
-		switch (System.DateTime.Now.ToString("dd/MM"))
+		switch (System.DateTime.Now.ToString("dd/MM", System.Globalization.CultureInfo.InvariantCulture))
 		{
 		case "26/07":
 		case "27/07":

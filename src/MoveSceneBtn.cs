@@ -11,6 +11,9 @@ public class MoveSceneBtn : MonoBehaviour {
 
 	void Awake(){
 		button = GetComponent<Button>();
+	}
+
+	void OnEnable(){
 		button.OnButtonDown += OnButtonDown;
 		button.OnButtonUp += OnButtonUp;
 	}

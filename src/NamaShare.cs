@@ -20,7 +20,9 @@ public class NamaShare : MonoBehaviour
 	{
 		yield return new WaitForSeconds(waktu);
 		
-		// Needs at least two '$'-separated fields, or indexing throws.
+		// Needs at least two '$'-separated fields; a first run has one and shows no name.
+		if (savedName.Length < 2)
+			yield break;
 		nama = savedName[1].ToUpper();
 		namaMesh = namaText.GetComponent<TextMesh>();
 		namaMesh.text = nama;

@@ -31,8 +31,6 @@ public class ResultSceneBtn : MonoBehaviour {
 	
 	void Awake(){
 		button = GetComponent<Button>();
-		button.OnButtonDown += OnButtonDown;
-		button.OnButtonUp += OnButtonUp;
 
 		exceptionTextMesh = exceptionTextObject.GetComponent<TextMesh>();
 
@@ -60,6 +58,11 @@ public class ResultSceneBtn : MonoBehaviour {
 		}
 	}
 	
+	void OnEnable(){
+		button.OnButtonDown += OnButtonDown;
+		button.OnButtonUp += OnButtonUp;
+	}
+
 	void OnDisable(){
 		button.OnButtonDown -= OnButtonDown;
 		button.OnButtonUp -= OnButtonUp;

@@ -105,6 +105,9 @@ public class ResultScript : MonoBehaviour{
 
 
 	IEnumerator Start(){
+		// TempName is name$age$town; a first run has none, so there is no result to show.
+		if (tempName.Length < 3)
+			yield break;
 		nama = tempName[0] + tempName[1] + tempName[2];
 		nama = nama.ToUpper();
 		hurufArray = nama.ToCharArray();
@@ -137,6 +140,7 @@ public class ResultScript : MonoBehaviour{
 		fireParticle.particleEmitter.emit = false;
 		TabelPembandingAnalytics();
 		_FlurryAgent.onEndSession ();
+		_FlurryAgent = null;
 	}
 
 	private void TabelPembandingAnalytics()

@@ -18,6 +18,7 @@ public class Screenshot : MonoBehaviour {
 		screenshotTex.Apply();
 
 		var dataToSave = screenshotTex.EncodeToPNG();
+		Destroy(screenshotTex);
 
 		var destination = Path.Combine(Application.persistentDataPath,
 			destinationFolder + System.DateTime.Now.ToString("HHmmss-dd-MM-yyyy") + ".png");
@@ -36,7 +37,7 @@ public class Screenshot : MonoBehaviour {
 		intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_STREAM"), uriObject);
 		intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), textShare);
 
-		intentObject.Call<AndroidJavaObject>("setType", "image/jpeg");
+		intentObject.Call<AndroidJavaObject>("setType", "image/png");
 
 		AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");

@@ -20,9 +20,11 @@ public class TopBarRenderer : MonoBehaviour
 	void Start () 
 	{
 
-		// Field 0 of PlayerCharEditTemp replaces the "Player Gender" value; a non-numeric field
-		// throws.
-		gender = int.Parse (savedName[0]);
+		// Field 0 of PlayerCharEditTemp replaces the "Player Gender" value; a non-numeric field,
+		// as on a first run, keeps it.
+		int savedGender;
+		if (int.TryParse (savedName[0], out savedGender))
+			gender = savedGender;
 
 		// Values other than 1 or 2 leave the current sprite.
 		switch(gender)

@@ -48,9 +48,8 @@ public class TransitionEffect : MonoBehaviour {
 			float alpha = Mathf.Lerp(targetColor.a, initialColor.a, f);
 			sr.color = new Color(targetColor.r, targetColor.g, targetColor.b, alpha);
 			yield return null;
-			Application.LoadLevel(nextScene);
 		}
-		
+		Application.LoadLevel(nextScene);
 	}		
 
 	IEnumerator FadeOut()

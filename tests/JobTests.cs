@@ -16,10 +16,12 @@ public class JobTests : GameTest {
 	[Fact]
 	public void Splash_GoesToTheTitleByItself () {
 		Load("Splash Scene");
-		Host.Run(2);
+		// 0.5 s fade in, then 3 - 2 * 0.5 s of scene, then the fade out plays for 1 s (its second
+		// half fully covered) before the next level loads.
+		Host.Run(3.2f);
 		Assert.Equal("Splash Scene", Level);
-		// 0.5 s fade in, then 3 - 2 * 0.5 s of scene before the fade out loads the next one.
-		Host.Run(1);
+		Assert.Equal(1f, Find("Transition").GetComponent<SpriteRenderer>().color.a);
+		Host.Run(0.5f);
 		Assert.Equal("Title Scene", Level);
 	}
 
@@ -111,7 +113,7 @@ public class JobTests : GameTest {
 		string shared = log.ToString();
 		Assert.Contains("startActivity(android.content.Intent {setAction(android.content.Intent.ACTION_SEND)", shared);
 		Assert.Contains("EXTRA_TEXT, Yakin ganteng/cantik? buktiin di", shared);
-		Assert.Contains("setType(image/jpeg)", shared);
+		Assert.Contains("setType(image/png)", shared);
 	}
 
 	[Fact]
@@ -152,6 +154,14 @@ public class JobTests : GameTest {
 
 	[Fact]
 	public void Edit_ShowsTheFaceAndSavesAccessoryAndJersey () {
+		// A first run has no record to edit: no face, the top bar of the chosen gender, nothing thrown.
+		PlayerPrefs.SetInt("Player Gender", 2);
+		Load("Edit Scene");
+		Host.Run(1.5f);
+		Assert.Equal(new string[6], Face("co "));
+		Assert.Equal("topbar cewek", Sprite("Topbar"));
+		Assert.DoesNotContain("Exception", log.ToString());
+
 		PlayerPrefs.SetString("PlayerCharEditTemp", "1$Budi Santoso$e$c$0$0");
 		PlayerPrefs.SetInt("PlayerSlotEditTemp", 3);
 		Load("Edit Scene");
@@ -181,6 +191,9 @@ public class JobTests : GameTest {
 		Load("Save Scene");
 		Click("BTN_BACK");
 		Assert.Equal("Result Cewek", Level);
+		// On a first run there is no name yet: the result shows nothing and throws nothing.
+		Host.Run(5);
+		Assert.DoesNotContain("Exception", log.ToString());
 	}
 
 	[Fact]

@@ -124,6 +124,7 @@ namespace UnityEngine {
 				var b = toAwake[0];
 				toAwake.RemoveAt(0);
 				Invoke(b, "Awake");
+				Invoke(b, "OnEnable");
 				toStart.Add(b);
 			}
 		}

@@ -43,7 +43,7 @@ namespace UnityEngine {
 			get { return GetComponent<ParticleEmitter>(); }
 		}
 
-		/// <summary>Stand-in only: Awake comes once the level is built, or at the next frame.</summary>
+		/// <summary>Stand-in only: Awake and OnEnable come once the level is built, or at the next frame.</summary>
 		public T AddComponent<T>() where T : Component, new() {
 			var c = new T { gameObject = this };
 			components.Add(c);
