@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 using System;
 using System.Globalization;
 
@@ -11,8 +10,6 @@ public class BackgroundRenderer : MonoBehaviour {
     public Sprite[] normalPack;
     public Sprite[] lebaranPack;
     public Sprite[] agustusanPack;
-
-    static Dictionary<string, int> bg;
 
     void Awake () {
         // Set in Awake so Start finds it ready.

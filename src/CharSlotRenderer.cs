@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 public class CharSlotRenderer : MonoBehaviour
 {
@@ -91,10 +90,6 @@ public class CharSlotRenderer : MonoBehaviour
 	private FacePack[] facePack1ce = {rambutFP1ce, kepalaFP1ce, mulutFP1ce, mataFP1ce, hidungFP1ce, alisFP1ce};
 	private FacePack[] facePack2ce = {rambutFP2ce, kepalaFP2ce, mulutFP2ce, mataFP2ce, hidungFP2ce, alisFP2ce};
 	private FacePack[] facePack3ce = {rambutFP3ce, kepalaFP3ce, mulutFP3ce, mataFP3ce, hidungFP3ce, alisFP3ce};
-	
-	static Dictionary<string,int> cm;
-	static Dictionary<string,int> cn;
-	static Dictionary<string,int> co;
 	
 	private string[] nama = new string[3]; 
 	private string[] savedName1;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 public class EditCharRenderer : MonoBehaviour
 {
@@ -50,7 +49,6 @@ public class EditCharRenderer : MonoBehaviour
 	private SpriteRenderer tubuhrenderer;
 	
 	
-	static Dictionary<string,int> cp;
 	void Awake()
 	{
 		Debug.Log(PlayerPrefs.GetString("PlayerCharEditTemp"));

@@ -32,7 +32,7 @@ public class EditSaveBtn : MonoBehaviour {
 	void Awake () {
 		// Record is gender$name$name$name$akses$jersey. An empty or missing key gives one field,
 		// so Start skips loading.
-		savedName = PlayerPrefs.GetString("PlayerCharEditTemp").Split(new char[] { '$' });
+		savedName = PlayerPrefs.GetString("PlayerCharEditTemp").Split('$');
 		Debug.Log(savedName);
 		jerseyListScript = jerseyEditObject.GetComponent<JerseyList>();
 		aksesListScript = aksesListObject.GetComponent<AksesorisList>();
