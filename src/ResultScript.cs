@@ -17,7 +17,7 @@ public class ResultScript : MonoBehaviour{
 	public GameObject animRambutObject; //karena rambut dianimasi
 
 	public GameObject TopbarObject;
-	private SpriteRenderer TopbarRenderer;
+	private SpriteRenderer topbarRenderer;
 
 	public GameObject tubuhObject;
 	private SpriteRenderer tubuhRenderer;
@@ -85,7 +85,7 @@ public class ResultScript : MonoBehaviour{
 		lagiBtnRenderer = lagiBtn.GetComponent<SpriteRenderer>();
 		lagiBtnCollider = lagiBtn.GetComponent<BoxCollider2D>();
 
-		TopbarRenderer = TopbarObject.GetComponent<SpriteRenderer>();
+		topbarRenderer = TopbarObject.GetComponent<SpriteRenderer>();
 
 		spriteRenderer[0] = wajah[0].GetComponent<SpriteRenderer>();
 		spriteRenderer[1] = wajah[1].GetComponent<SpriteRenderer>();
@@ -212,7 +212,7 @@ public class ResultScript : MonoBehaviour{
 	//Variabel renderer dan collider yag dipanggil disini adalah variabel paling atas di script ini
 	private void BtnDisable()
 	{
-		TopbarRenderer.enabled = false;
+		topbarRenderer.enabled = false;
 
 		shareBtnCollider.enabled = false;
 		shareBtnRenderer.enabled = false;
@@ -225,7 +225,7 @@ public class ResultScript : MonoBehaviour{
 	}
 	
 	private void BtnEnable(){
-		TopbarRenderer.enabled = true;
+		topbarRenderer.enabled = true;
 
 		shareBtnCollider.enabled = true;
 		shareBtnRenderer.enabled = true;
@@ -239,23 +239,23 @@ public class ResultScript : MonoBehaviour{
 	}
 
 	void GenerateMuka(){
-		int[] op2 = new int[]{0, 0, 0, 0, 0, 0};
+		int[] indexer = new int[]{0, 0, 0, 0, 0, 0};
 
 		for(int i=0;i<panjangArray;i++){
 			int op = TabelOperasi(hurufArray[i]);
-			op2[i%6] = op2[i%6]+op;		//c % 6 selalu 0,1,2,3,4,5
-			op2[i%6] = op2[i%6]%26;
+			indexer[i%6] = indexer[i%6]+op;		//i % 6 selalu 0,1,2,3,4,5
+			indexer[i%6] = indexer[i%6]%26;
 		}
 
 		for(int i=0;i<6;i++){
-			spriteRenderer[i].sprite = facePack[i].facepack[op2[i]];
+			spriteRenderer[i].sprite = facePack[i].facepack[indexer[i]];
 		}
 	}
 
 	void GantengMeter(){
 		int totalnilaiHuruf=0;
 		float konversi;
-		int konversii;
+		int gantengmeter;
 		for (int i=0;i<panjangArray;i++){
 			totalnilaiHuruf = totalnilaiHuruf + NilaiHuruf(hurufArray[i]);
 		}
@@ -264,8 +264,8 @@ public class ResultScript : MonoBehaviour{
 		konversi = konversi / panjangArray;
 		konversi = konversi * 10;
 
-		konversii = (int)konversi;
-		meterhasil.text = konversii.ToString();
+		gantengmeter = (int)konversi;
+		meterhasil.text = gantengmeter.ToString();
 	}
 
 	private int TabelOperasi(char huruf)
