@@ -1,6 +1,6 @@
-// The start: the host's part of the Unity player. It fills the level table, loads the first level
-// and turns each typed command into the player's clicks, keys and text, printing what the screen
-// shows on `show`. The game's log goes to standard error.
+// The console player: the host's part of the Unity player. It fills the level table, loads the
+// first level and turns each typed command into the player's clicks, keys and text, printing what
+// the screen shows on `show`. The game's log goes to standard error.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -4,8 +4,8 @@ using System.Linq;
 using UnityEngine;
 
 /// <summary>
-/// Drives the game as the start does: the level table from src/Scenes.cs, prefs in a fresh folder
-/// for each test, and the player log kept for reading.
+/// Drives the game as the console player does: the level table from src/Scenes.cs, prefs in a fresh
+/// folder for each test, and the player log kept for reading.
 /// </summary>
 public abstract class GameTest : IDisposable {
 	static readonly string[] parts = {"rambut", "kepala", "mulut", "mata", "hidung", "alis"};

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules, branches and error paths that the jobs rest on.</summary>
+/// <summary>The rules, branches and error paths that the flows of FlowTests rest on.</summary>
 public class RuleTests : GameTest {
 
 	[Theory]
@@ -56,7 +56,7 @@ public class RuleTests : GameTest {
 		Load("Save Scene");
 		Find("Slot1 co rambut").GetComponent<SpriteRenderer>().sprite = new Sprite("left over");
 		Host.Frame();
-		// ANA LESTARIDE, as in the slot-two job: 25, 8, 2, 18, 21, 9.
+		// ANA LESTARIDE, as in the slot-two flow: 25, 8, 2, 18, 21, 9.
 		Assert.Equal(new[] {"rambut 25", "kepala 8", "mulut 2", "mata 18", "hidung 21", "alis 9"}, Face("Slot1 ce "));
 		Assert.Equal(new string[6], Face("Slot1 co "));
 

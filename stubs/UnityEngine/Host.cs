@@ -7,7 +7,7 @@ using System.Reflection;
 
 namespace UnityEngine {
 	public static class Host {
-		/// <summary>Level names to the builders that make their objects, filled by the start.</summary>
+		/// <summary>Level names to the builders that make their objects, filled by the console player.</summary>
 		public static readonly Dictionary<string, Action> Levels = new Dictionary<string, Action>();
 		/// <summary>The live objects, in the order they were made.</summary>
 		public static readonly List<GameObject> Objects = new List<GameObject>();

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's object model: Object, GameObject, Component, Transform and
 // MonoBehaviour. The host (Host.cs) runs their messages; a few members marked below exist only so
-// that the scenes, the start and the tests can build a level.
+// that the scenes, the console player and the tests can build a level.
 using System.Collections;
 using System.Collections.Generic;
 

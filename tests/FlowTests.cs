@@ -2,8 +2,8 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test a job of the game, each driven through the levels of src/Scenes.cs.</summary>
-public class JobTests : GameTest {
+/// <summary>One test for each thing the player does, each driven through the levels of src/Scenes.cs.</summary>
+public class FlowTests : GameTest {
 
 	// "Budi Santoso" aged 'e' from 'c' reads BUDI SANTOSOEC; positions sharing i % 6, by A=1..Z=26:
 	// rambut B2+A1+E5=8, kepala U21+N14+C3=38%26=12, mulut D4+T20=24, mata I9+O15=24,
